@@ -44,6 +44,27 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
+	public void Level2MachineFlipsWhileItRunsAndStopsWhenStoppedByName()
+	{
+		Load(2);
+		Player.Tap("flour", "flour_button");
+		Assert.Equal(2, Flips(1));
+		Engine.Run(2.5f);
+		Assert.Equal(1, Flips(1));
+	}
+
+	static int Flips(float seconds)
+	{
+		var scales = new System.Collections.Generic.HashSet<float>();
+		for (int frame = 0; frame < seconds / Engine.FrameLength; frame++)
+		{
+			Engine.Frame();
+			scales.Add(Scale("ring_machine").x);
+		}
+		return scales.Count;
+	}
+
+	[Fact]
 	public void Level3MixesTheLayersAndLeadsToLevel4()
 	{
 		Load(3);
