@@ -1,6 +1,5 @@
 // The ads, set up once a run and reached through AdsScript's and ShowAds' calls, and the effect
 // components, each moving, scaling or turning its object as its header says.
-using System;
 using UnityEngine;
 using Xunit;
 
@@ -101,17 +100,5 @@ public class AdsAndEffectsTests : GameTest
 		var probe = Find("probe");
 		probe.transform.position = position;
 		return probe;
-	}
-
-	static (float low, float high) Track(Func<float> value, float seconds)
-	{
-		float low = value(), high = low;
-		for (int frame = 0; frame < seconds / Engine.FrameLength; frame++)
-		{
-			Engine.Frame();
-			low = Math.Min(low, value());
-			high = Math.Max(high, value());
-		}
-		return (low, high);
 	}
 }

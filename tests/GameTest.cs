@@ -39,5 +39,18 @@ public abstract class GameTest
 
 	protected static Vector3 Scale(string name) => Find(name).transform.localScale;
 
+	/// <summary>The lowest and highest value seen frame by frame over so many seconds.</summary>
+	protected static (float low, float high) Track(Func<float> value, float seconds)
+	{
+		float low = value(), high = low;
+		for (int frame = 0; frame < seconds / Engine.FrameLength; frame++)
+		{
+			Engine.Frame();
+			low = Math.Min(low, value());
+			high = Math.Max(high, value());
+		}
+		return (low, high);
+	}
+
 	protected int Count(string text) => output.ToString().Split(text).Length - 1;
 }

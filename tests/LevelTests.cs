@@ -48,20 +48,10 @@ public class LevelTests : GameTest
 	{
 		Load(2);
 		Player.Tap("flour", "flour_button");
-		Assert.Equal(2, Flips(1));
+		Assert.Equal((-1f, 1f), Track(() => Scale("ring_machine").x, 1));
 		Engine.Run(2.5f);
-		Assert.Equal(1, Flips(1));
-	}
-
-	static int Flips(float seconds)
-	{
-		var scales = new System.Collections.Generic.HashSet<float>();
-		for (int frame = 0; frame < seconds / Engine.FrameLength; frame++)
-		{
-			Engine.Frame();
-			scales.Add(Scale("ring_machine").x);
-		}
-		return scales.Count;
+		var (low, high) = Track(() => Scale("ring_machine").x, 1);
+		Assert.Equal(low, high);
 	}
 
 	[Fact]
