@@ -55,6 +55,9 @@ public class scripit_3 : MonoBehaviour {
 			GameObject.Find ("water_layer").GetComponent <tk2dSprite>().color = new Color (1f, 1f, 1f, 0f);
 			GameObject.Find ("mixure_layer").GetComponent <tk2dSprite>().color = new Color (1f, 1f, 1f, 1f);
 			StopCoroutine ("flip_rod");
+			GameObject.Find ("rod_1").transform.localScale = new Vector2(1, 1);
+			GameObject.Find ("rod_2").transform.localScale = new Vector2(1, 1);
+			GameObject.Find ("rod_3").transform.localScale = new Vector2(1, 1);
 			GameObject.Find ("timer").GetComponent <tk2dSpriteAnimator> ().Stop ();
 			GameObject.Find ("mixersound").GetComponent <AudioSource>().Stop ();
 			yield return new WaitForSeconds (1.0f);

@@ -140,7 +140,7 @@ public class script_10 : MonoBehaviour {
 
 			yield return new WaitForSeconds (1f);
 			GameObject.Find ("machine_effect").GetComponent <AudioSource>().Play();
-			iTween.MoveTo (GameObject.Find ("packing_machine"),iTween.Hash("y" ,0f, "time", 1f, "easetype",iTween.EaseType.linear));
+			iTween.MoveTo (GameObject.Find ("packing_machine"),iTween.Hash("y" ,0f, "time", 1f, "islocal", true, "easetype",iTween.EaseType.linear));
 			yield return new WaitForSeconds (1f);
 			GameObject.Find ("machine_effect").GetComponent <AudioSource>().Stop();
 			

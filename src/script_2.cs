@@ -50,6 +50,8 @@ public class script_2 : MonoBehaviour
     void stopMachine() {
         StopCoroutine("flip_ring_machine");
         StopCoroutine("flip_front_layer");
+        UnityEngine.GameObject.Find("ring_machine").transform.localScale = new Vector2(1, 1);
+        UnityEngine.GameObject.Find("front_layer").transform.localScale = new Vector2(1, 1);
         UnityEngine.GameObject.Find("button_2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         UnityEngine.GameObject.Find("button_3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         UnityEngine.GameObject.Find("button_4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
@@ -142,6 +144,7 @@ public class script_2 : MonoBehaviour
     void wheel1_button()
     {
         UnityEngine.GameObject.Find("hand1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+        UnityEngine.GameObject.Find("wheel_1").GetComponent<tk2dButton>().enabled = false;
         StartCoroutine(wheel1_button_action());
     }
     IEnumerator wheel1_button_action()
@@ -163,6 +166,7 @@ public class script_2 : MonoBehaviour
     void wheel3_button()
     {
         UnityEngine.GameObject.Find("hand3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+        UnityEngine.GameObject.Find("wheel_3").GetComponent<tk2dButton>().enabled = false;
         StartCoroutine(wheel3_button_action());
     }
     IEnumerator wheel3_button_action()

@@ -590,6 +590,7 @@ public class script_8 : MonoBehaviour {
 		yield return new WaitForSeconds(3);
 		GameObject.Find("washing_machine_sound").GetComponent <AudioSource>().Stop();
 		StopCoroutine ("flip_mixture3");
+		GameObject.Find ("mixture_3").transform.localScale = new Vector2(1,1);
 		
 		yield return new WaitForSeconds(0.5f);
 		GameObject.Find ("hand_5").AddComponent<DownArrowEffect>();
@@ -618,6 +619,7 @@ public class script_8 : MonoBehaviour {
 		yield return new WaitForSeconds(3);
 		GameObject.Find("washing_machine_sound").GetComponent <AudioSource>().Stop();
 		StopCoroutine ("flip_mixture1");
+		GameObject.Find ("mixture_1").transform.localScale = new Vector2(1,1);
 		
 		yield return new WaitForSeconds(0.5f);
 		GameObject.Find ("hand_6").AddComponent<DownArrowEffect>();
@@ -645,6 +647,7 @@ public class script_8 : MonoBehaviour {
 		yield return new WaitForSeconds(3);
 		GameObject.Find("washing_machine_sound").GetComponent <AudioSource>().Stop();
 		StopCoroutine ("flip_mixture2");
+		GameObject.Find ("mixture_2").transform.localScale = new Vector2(1,1);
 		
 		yield return new WaitForSeconds(0.5f);
 		celebration();

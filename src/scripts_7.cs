@@ -286,15 +286,18 @@ public class scripts_7 : MonoBehaviour
     }
 
     /// <summary>
-    /// Stops every flip loop by name, whichever cone is spinning. Stopping a name that has no
-    /// running coroutine does nothing. Callers start this without waiting on it, so the 0.1 s wait
-    /// delays nothing.
+    /// Stops every flip loop by name, whichever cone is spinning, and sets the half cones back
+    /// unmirrored. Stopping a name that has no running coroutine does nothing. Callers start this
+    /// without waiting on it, so the 0.1 s wait delays nothing.
     /// </summary>
     private IEnumerator stopMachine()
     {
         StopCoroutine("flip_halfcone1");
         StopCoroutine("flip_halfcone2");
         StopCoroutine("flip_halfcone3");
+        GameObject.Find("half_cone1").transform.localScale = new Vector2(1f, 1f);
+        GameObject.Find("half_cone2").transform.localScale = new Vector2(1f, 1f);
+        GameObject.Find("half_cone3").transform.localScale = new Vector2(1f, 1f);
         yield return new WaitForSeconds(0.1f);
         yield break;
     }

@@ -55,6 +55,22 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
+	public void Level2WheelsTakeOneTapEachWhileTheyTurn()
+	{
+		Load(2);
+		Player.Tap("flour", "flour_button");
+		Player.Tap("salt", "salt_button");
+		Player.Tap("sugar", "sugar_button");
+		Player.Tap("wheel_1", "wheel1_button");
+		tk2dButton.Tap("wheel_1", "wheel1_button");
+		Player.Tap("wheel_3", "wheel3_button");
+		tk2dButton.Tap("wheel_3", "wheel3_button");
+		Engine.Run(7);
+		Assert.Single(Find("hand3").GetComponents<DownArrowEffect>());
+		Assert.Single(Find("next").GetComponents<LeftArrowEffect>());
+	}
+
+	[Fact]
 	public void Level3MixesTheLayersAndLeadsToLevel4()
 	{
 		Load(3);
@@ -121,7 +137,7 @@ public class LevelTests : GameTest
 			foreach (var item in new[] { "milk_", "cream_", "sugar_", "flavour_" })
 				Assert.Null(Find(item + i).GetComponent<Drag>());
 			Assert.Equal(0, Scale("sugar_fill_" + i).x);
-			Assert.Equal(1, Scale("mixture_" + i).y);
+			Assert.Equal((1f, 1f), (Scale("mixture_" + i).x, Scale("mixture_" + i).y));
 			Assert.Equal(1, Alpha("lever_down" + i));
 		}
 		Player.Loads(1);

@@ -25,12 +25,13 @@ public class MistakeTests : GameTest
 		Load(8);
 		Assert.True(Engine.RunUntil(() => Find("milk_1").GetComponent<Drag>() != null, 5));
 		Engine.Run(1);
+		Find("milk_1").transform.position += new Vector3(0, 0, -1);
 		var pickedUp = At("milk_1");
 		Engine.Press(Find("milk_1"));
 		Assert.Equal(1, Alpha("indication_1"));
 		Engine.DragTo(new Vector3(5, 5, 0));
 		Engine.Release();
-		Assert.Equal((pickedUp.x, pickedUp.y), (At("milk_1").x, At("milk_1").y));
+		Assert.Equal((pickedUp.x, pickedUp.y, pickedUp.z), (At("milk_1").x, At("milk_1").y, At("milk_1").z));
 		Assert.NotNull(Find("milk_1").GetComponent<Drag>());
 		Assert.Equal(0, Alpha("indication_1"));
 		Engine.Run(10);
