@@ -25,10 +25,10 @@ public class AdsScript : MonoBehaviour
 		// The singleton outlives scenes, so only the first AdsScript to start creates the AdMob
 		// ads. Later scenes still overwrite the IDs, but the AdMob ones change nothing after that,
 		// while the Leadbolt IDs are read each time an ad is shown.
-		if(!ShowAds.Instance.isFirstTime)
+		if(!ShowAds.Instance.isInitialized)
 		{
 			ShowAds.Instance.InitializeAds();
-			ShowAds.Instance.isFirstTime = true;
+			ShowAds.Instance.isInitialized = true;
 		}
 	}
 	

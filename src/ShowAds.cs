@@ -18,7 +18,7 @@ public class ShowAds
 	/// <summary>
 	/// True means InitializeAds has already run; AdsScript sets it after the first call.
 	/// </summary>
-	public bool isFirstTime;
+	public bool isInitialized;
 	
 	public string lcAdmobBanner;
 	public string lcAdmobIntstl;
