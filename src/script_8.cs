@@ -577,10 +577,10 @@ public class script_8 : MonoBehaviour {
 		GameObject.Find ("lever_up1").GetComponent <tk2dSprite>().color = new Color(1,1,1,0);
 		GameObject.Find ("lever_down1").GetComponent <tk2dSprite>().color = Color.white;
 		
-		StartCoroutine (level_up1action());
+		StartCoroutine (lever_up1action());
 	}
 	
-	IEnumerator level_up1action()
+	IEnumerator lever_up1action()
 	{
 		StartCoroutine ("flip_mixture3");
 		GameObject.Find("washing_machine_sound").GetComponent <AudioSource>().Play();
@@ -606,10 +606,10 @@ public class script_8 : MonoBehaviour {
 		GameObject.Find ("lever_up2").GetComponent <tk2dSprite>().color = new Color(1,1,1,0);
 		GameObject.Find ("lever_down2").GetComponent <tk2dSprite>().color = new Color(1,1,1,1);
 		
-		StartCoroutine (level_up2action());
+		StartCoroutine (lever_up2action());
 	}
 	
-	IEnumerator level_up2action()
+	IEnumerator lever_up2action()
 	{
 		StartCoroutine ("flip_mixture1");
 		GameObject.Find("washing_machine_sound").GetComponent <AudioSource>().Play();
@@ -634,10 +634,10 @@ public class script_8 : MonoBehaviour {
 		GameObject.Find ("lever_up3").GetComponent <tk2dSprite>().color = new Color(1,1,1,0);
 		GameObject.Find ("lever_down3").GetComponent <tk2dSprite>().color = new Color(1,1,1,1);
 		
-		StartCoroutine (level_up3action());
+		StartCoroutine (lever_up3action());
 	}
 	
-	IEnumerator level_up3action()
+	IEnumerator lever_up3action()
 	{
 		StartCoroutine ("flip_mixture2");
 		GameObject.Find("washing_machine_sound").GetComponent <AudioSource>().Play();
