@@ -604,7 +604,7 @@ public class script_8 : MonoBehaviour {
 		GameObject.Find("lever_up2").GetComponent <tk2dButton>().enabled = false;
 		GameObject.Find ("hand_5").GetComponent <tk2dSprite>().color = new Color(1,1,1,0);
 		GameObject.Find ("lever_up2").GetComponent <tk2dSprite>().color = new Color(1,1,1,0);
-		GameObject.Find ("lever_down2").GetComponent <tk2dSprite>().color = new Color(1,1,1,1);
+		GameObject.Find ("lever_down2").GetComponent <tk2dSprite>().color = Color.white;
 		
 		StartCoroutine (lever_up2action());
 	}
@@ -632,7 +632,7 @@ public class script_8 : MonoBehaviour {
 		GameObject.Find("lever_up3").GetComponent <tk2dButton>().enabled = false;
 		GameObject.Find ("hand_6").GetComponent <tk2dSprite>().color = new Color(1,1,1,0);
 		GameObject.Find ("lever_up3").GetComponent <tk2dSprite>().color = new Color(1,1,1,0);
-		GameObject.Find ("lever_down3").GetComponent <tk2dSprite>().color = new Color(1,1,1,1);
+		GameObject.Find ("lever_down3").GetComponent <tk2dSprite>().color = Color.white;
 		
 		StartCoroutine (lever_up3action());
 	}
