@@ -67,7 +67,6 @@ public class scripts_7 : MonoBehaviour
         GameObject.Find("hand_1").AddComponent<DownArrowEffect>();
         yield return new WaitForSeconds(0.3f);
         GameObject.Find("btn_1").GetComponent<tk2dButton>().enabled = true;
-        yield break;
     }
 
     /// <summary>
@@ -103,7 +102,6 @@ public class scripts_7 : MonoBehaviour
         GameObject.Find("hand_2").AddComponent<DownArrowEffect>();
         GameObject.Find("hand_2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
         GameObject.Find("btn_2").GetComponent<tk2dButton>().enabled = true;
-        yield break;
     }
 
     /// <summary>
@@ -119,7 +117,6 @@ public class scripts_7 : MonoBehaviour
         yield return new WaitForSeconds(0.1f);
         GameObject.Find("half_cone1").transform.localScale = new Vector2(1f, 1f);
         StartCoroutine("flip_halfcone1");
-        yield break;
     }
 
     /// <summary>
@@ -142,7 +139,6 @@ public class scripts_7 : MonoBehaviour
         {
             GameObject.Find("full_cone1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
         }
-        yield break;
     }
 
     /// <summary>
@@ -175,7 +171,6 @@ public class scripts_7 : MonoBehaviour
         GameObject.Find("hand_3").AddComponent<DownArrowEffect>();
         GameObject.Find("hand_3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
         GameObject.Find("btn_3").GetComponent<tk2dButton>().enabled = true;
-        yield break;
     }
 
     /// <summary>
@@ -188,7 +183,6 @@ public class scripts_7 : MonoBehaviour
         yield return new WaitForSeconds(0.1f);
         GameObject.Find("half_cone2").transform.localScale = new Vector2(1f, 1f);
         StartCoroutine("flip_halfcone2");
-        yield break;
     }
 
     /// <summary>
@@ -207,7 +201,6 @@ public class scripts_7 : MonoBehaviour
         {
             GameObject.Find("full_cone2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
         }
-        yield break;
     }
 
     /// <summary>
@@ -250,7 +243,6 @@ public class scripts_7 : MonoBehaviour
         }));
         yield return new WaitForSeconds(2.5f);
         StartCoroutine(dropcones());
-        yield break;
     }
 
     /// <summary>
@@ -263,7 +255,6 @@ public class scripts_7 : MonoBehaviour
         yield return new WaitForSeconds(0.1f);
         GameObject.Find("half_cone3").transform.localScale = new Vector2(1f, 1f);
         StartCoroutine("flip_halfcone3");
-        yield break;
     }
 
     /// <summary>
@@ -282,7 +273,6 @@ public class scripts_7 : MonoBehaviour
         {
             GameObject.Find("full_cone3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
         }
-        yield break;
     }
 
     /// <summary>
@@ -299,7 +289,6 @@ public class scripts_7 : MonoBehaviour
         GameObject.Find("half_cone2").transform.localScale = new Vector2(1f, 1f);
         GameObject.Find("half_cone3").transform.localScale = new Vector2(1f, 1f);
         yield return new WaitForSeconds(0.1f);
-        yield break;
     }
 
     /// <summary>
@@ -312,7 +301,6 @@ public class scripts_7 : MonoBehaviour
         GameObject.Find("hand_1_down").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
         GameObject.Find("full_cone1").GetComponent<tk2dButton>().enabled = true;
         yield return new WaitForSeconds(1f);
-        yield break;
     }
 
     /// <summary>
@@ -338,7 +326,6 @@ public class scripts_7 : MonoBehaviour
         GameObject.Find("full_cone2").GetComponent<tk2dButton>().enabled = true;
         GameObject.Find("hand_2_down").AddComponent<DownArrowEffect>();
         GameObject.Find("hand_2_down").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-        yield break;
     }
 
     /// <summary>
@@ -363,7 +350,6 @@ public class scripts_7 : MonoBehaviour
         GameObject.Find("hand_3_down").AddComponent<DownArrowEffect>();
         GameObject.Find("hand_3_down").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
         GameObject.Find("full_cone3").GetComponent<tk2dButton>().enabled = true;
-        yield break;
     }
 
     /// <summary>
@@ -397,7 +383,6 @@ public class scripts_7 : MonoBehaviour
         }));
         yield return new WaitForSeconds(2.5f);
         celebration();
-        yield break;
     }
 
     /// <summary>
