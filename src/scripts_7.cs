@@ -54,14 +54,12 @@ public class scripts_7 : MonoBehaviour
     /// </summary>
     private IEnumerator main()
     {
-        iTween.MoveTo(GameObject.Find("stand_cones"), iTween.Hash(new object[]
-        {
+        iTween.MoveTo(GameObject.Find("stand_cones"), iTween.Hash(
             "x", 0f,
             "y", 0f,
             "islocal", true,
             "time", 3f,
-            "easetype", iTween.EaseType.linear
-        }));
+            "easetype", iTween.EaseType.linear));
         yield return new WaitForSeconds(3f);
         GameObject.Find("hand_1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
         GameObject.Find("hand_1").AddComponent<DownArrowEffect>();
@@ -233,14 +231,12 @@ public class scripts_7 : MonoBehaviour
         yield return new WaitForSeconds(2f);
         // This is the rack's in-view local position; full_cone3button_action later moves it to x
         // 7.611404 with the same y, so only x changes.
-        iTween.MoveTo(GameObject.Find("cone_rack"), iTween.Hash(new object[]
-        {
+        iTween.MoveTo(GameObject.Find("cone_rack"), iTween.Hash(
             "x", -0.05f,
             "y", -2.341384f,
             "islocal", true,
             "time", 2.5f,
-            "easetype", iTween.EaseType.linear
-        }));
+            "easetype", iTween.EaseType.linear));
         yield return new WaitForSeconds(2.5f);
         StartCoroutine(dropcones());
     }
@@ -373,14 +369,12 @@ public class scripts_7 : MonoBehaviour
         GameObject.Find("full_cone3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
         GameObject.Find("side_cone3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
         yield return new WaitForSeconds(2f);
-        iTween.MoveTo(GameObject.Find("cone_rack"), iTween.Hash(new object[]
-        {
+        iTween.MoveTo(GameObject.Find("cone_rack"), iTween.Hash(
             "x", 7.611404f,
             "y", -2.341384f,
             "islocal", true,
             "time", 2.5f,
-            "easetype", iTween.EaseType.linear
-        }));
+            "easetype", iTween.EaseType.linear));
         yield return new WaitForSeconds(2.5f);
         celebration();
     }
