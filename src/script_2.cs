@@ -185,11 +185,9 @@ public class script_2 : MonoBehaviour
         celebration();
     }
     void celebration() {
-        {
-            GameObject.Find("taskparticles").GetComponent<ParticleSystem>().Play();
-            GameObject.Find("finalSound").GetComponent<AudioSource>().Play();
-            Invoke("next_button_action", 2f);
-        }
+        GameObject.Find("taskparticles").GetComponent<ParticleSystem>().Play();
+        GameObject.Find("finalSound").GetComponent<AudioSource>().Play();
+        Invoke("next_button_action", 2f);
     }
     void next_button_action() {
         GameObject.Find("next").AddComponent<LeftArrowEffect>();

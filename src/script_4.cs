@@ -101,11 +101,9 @@ public class script_4 : MonoBehaviour
 
     void celebration()
     {
-        {
-            GameObject.Find("taskparticles").GetComponent<ParticleSystem>().Play();
-            GameObject.Find("finalSound").GetComponent<AudioSource>().Play();
-            Invoke("show_next_button", 2f);
-        }
+        GameObject.Find("taskparticles").GetComponent<ParticleSystem>().Play();
+        GameObject.Find("finalSound").GetComponent<AudioSource>().Play();
+        Invoke("show_next_button", 2f);
     }
     void show_next_button(){ 
         GameObject.Find("next").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
